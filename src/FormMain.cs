@@ -1103,9 +1103,7 @@ namespace Y13R
             try
             {
                 Encoding encoding = Encoding.GetEncoding("gb2312");
-                // Encoding.Default is the system ANSI code page. The hex matches the GB2312 decode
-                // above only when that code page is GB2312-compatible.
-                byte[] bytes = Encoding.Default.GetBytes(this.textBoxChinese.Text);
+                byte[] bytes = encoding.GetBytes(this.textBoxChinese.Text);
                 for (int index = 0; index < bytes.Length; ++index)
                     numArray[index] = bytes[index];
                 for (int length = bytes.Length; length < 16; ++length)
