@@ -46,13 +46,13 @@ namespace Y13R.Tests
             int count = this.Log.Count;
             block.Text = "1";
             this.Box("textBoxData").Text = "B2E2CAD4";
-            Assert.AreEqual("数据长度必须32位", this.Dialog(() => this.Click("buttonWriteBlock")));
+            Assert.AreEqual("数据长度必须32位", this.Dialog(() => this.Press("buttonWriteBlock")));
             this.Box("textBoxData").Text = "B2E2CAD4000000000000000000000000";
             block.Text = "0";
-            StringAssert.StartsWith("块0最特殊", this.Dialog(() => this.Click("buttonWriteBlock")));
+            StringAssert.StartsWith("块0最特殊", this.Dialog(() => this.Press("buttonWriteBlock")));
             block.Text = "3";
             this.Box("textBoxData").Text = "FFFFFFFFFFFFFF078169FFFFFFFFFFFF";
-            StringAssert.StartsWith("现在是在写扇区的块3", this.Dialog(() => this.Click("buttonWriteBlock")));
+            StringAssert.StartsWith("现在是在写扇区的块3", this.Dialog(() => this.Press("buttonWriteBlock")));
             Assert.AreEqual(count, this.Log.Count);
             this.Box("textBoxData").Text = "FFFFFFFFFFFFFF078069FFFFFFFFFFFF";
             StringAssert.StartsWith("写块数据\t\t成功", this.Click("buttonWriteBlock"));

@@ -128,10 +128,12 @@ namespace Y13R.Tests
             this.Box(box).Text = text;
         }
 
+        protected void Press(string button) => this.Field<Button>(button).PerformClick();
+
         /// <summary>Clicks a button and handles the reply, if one comes within a second.</summary>
         protected string Click(string button)
         {
-            this.Field<Button>(button).PerformClick();
+            this.Press(button);
             this.Reply();
             return this.LastLog;
         }
@@ -168,9 +170,15 @@ namespace Y13R.Tests
                 }
             };
             timer.Start();
-            action();
-            FormMainTest.Pump(() => text != null, 3000);
-            timer.Stop();
+            try
+            {
+                action();
+                FormMainTest.Pump(() => text != null, 3000);
+            }
+            finally
+            {
+                timer.Stop();
+            }
             return text;
         }
     }
