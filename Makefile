@@ -5,6 +5,8 @@ CARD = S50
 PROGRAM = src/bin/Debug/Y13R.exe
 STUBS = stubs/bin/libmodemlines.so stubs/bin/Host.exe stubs/bin/Y13RModule.exe
 TESTS = tests/bin/Y13R.Tests.dll
+# The modem-line library and the null sound card, for whatever runs the program.
+STAND_INS = LD_PRELOAD=$(CURDIR)/stubs/bin/libmodemlines.so ALSA_CONFIG_PATH=$(CURDIR)/stubs/alsa-null.conf
 NUNIT = /usr/lib/cli/nunit.framework-2.6.3/nunit.framework.dll
 
 all: $(PROGRAM) $(STUBS) $(TESTS)
@@ -32,7 +34,7 @@ $(TESTS): tests/*.cs $(PROGRAM) stubs/bin/Host.exe
 
 # The tests start the cable and the module stand-in themselves, on $(PORT).
 test: all
-	LD_PRELOAD=$(CURDIR)/stubs/bin/libmodemlines.so xvfb-run -a -s "-screen 0 1280x900x24" \
+	$(STAND_INS) xvfb-run -a -s "-screen 0 1280x900x24" \
 		nunit-console -nologo -noshadow -xml=tests/bin/TestResult.xml $(TESTS)
 
 # The cable (as root, for $(PORT)), the module with its card, then the program on the current DISPLAY.
@@ -40,7 +42,7 @@ run: $(PROGRAM) $(STUBS)
 	socat pty,raw,echo=0,link=$(PORT) pty,raw,echo=0,link=$(MODULE_END) & cable=$$!; \
 	trap 'kill $$cable $$module 2>/dev/null' EXIT INT TERM; sleep 1; \
 	mono stubs/bin/Y13RModule.exe $(MODULE_END) $(CARD) & module=$$!; \
-	LD_PRELOAD=$(CURDIR)/stubs/bin/libmodemlines.so mono stubs/bin/Host.exe $(CURDIR)/$(PROGRAM)
+	$(STAND_INS) mono stubs/bin/Host.exe $(CURDIR)/$(PROGRAM)
 
 clean:
 	rm -rf src/bin src/obj stubs/bin tests/bin

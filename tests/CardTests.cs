@@ -10,7 +10,7 @@ namespace Y13R.Tests
         public void ReadCardShowsNumberAndType()
         {
             Assert.AreEqual("读卡号\t\t成功\t收到 <- 7F 0A 00 90 00 04 00 01 02 03 04 9A ", this.Click("buttonReadCard"));
-            Assert.AreEqual("读卡号\t\t\t发送 -> 7F 03 00 10 13", this.Log[1]);
+            Assert.AreEqual("读卡号\t\t\t发送 -> 7F 03 00 10 13", this.SentLog);
             Assert.AreEqual("0067305985", this.Box("textBoxCardNumber").Text);
             Assert.AreEqual("S50", this.Box("textBoxCardType").Text);
             Assert.AreEqual("0", this.Box("textBoxAddress").Text);

@@ -65,6 +65,10 @@ namespace Y13R.Tests
             this.Box("textBoxAddress").Text = "0";
         }
 
+        /// <summary>A test that failed while waiting must not leave its timeout box to the next.</summary>
+        [TearDown]
+        public void StopTimeout() => this.Field<Timer>("timerTimeout").Enabled = false;
+
         /// <summary>Shows a new FormMain and pumps until timer1 has opened /dev/ttyUSB0.</summary>
         public static FormMain Open()
         {
@@ -120,6 +124,9 @@ namespace Y13R.Tests
 
         /// <summary>The log's newest line, the received frame's when a reply was handled.</summary>
         protected string LastLog => (string)this.Log[0];
+
+        /// <summary>The line before it, the sent frame's when a reply was handled.</summary>
+        protected string SentLog => (string)this.Log[1];
 
         /// <summary>Types into a box: the key press first, then the text.</summary>
         protected void Type(string box, string text)
