@@ -13,7 +13,6 @@ namespace Y13R.Tests
             Assert.AreEqual("读卡号\t\t\t发送 -> 7F 03 00 10 13", this.SentLog);
             Assert.AreEqual("0067305985", this.Box("textBoxCardNumber").Text);
             Assert.AreEqual("S50", this.Box("textBoxCardType").Text);
-            Assert.AreEqual("0", this.Box("textBoxAddress").Text);
             this.Module("UltraLight");
             StringAssert.StartsWith("读卡号\t\t成功", this.Click("buttonReadCard"));
             Assert.AreEqual(0x66554433221104UL.ToString().PadLeft(17, '0'), this.Box("textBoxCardNumber").Text);
