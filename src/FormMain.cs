@@ -1154,7 +1154,8 @@ namespace Y13R
             for (int index = 0; index < offset; ++index)
                 message = message + ((int)this.ReceiveBuffer[index]).ToString("X2") + " ";
             // Removes the leading 7F marker by moving byte 1 to 0. The loop then drops the second
-            // 7F of each doubled pair. Example: 7F 05 7F 7F 91 becomes 05 7F 91.
+            // 7F of each doubled pair. Example: 7F 05 7F 7F 91 becomes 05 7F 91. A dropped 7F is
+            // zeroed so that the next byte is not taken for its pair: 7F 7F 7F 7F becomes 7F 7F.
             this.ReceiveBuffer[0] = this.ReceiveBuffer[1];
             int index1 = 2;
             int index2 = 1;
@@ -1162,6 +1163,8 @@ namespace Y13R
             {
                 if ((int)this.ReceiveBuffer[index1] != (int)sbyte.MaxValue || (int)this.ReceiveBuffer[index1 - 1] != (int)sbyte.MaxValue)
                     this.ReceiveBuffer[index2++] = this.ReceiveBuffer[index1];
+                else
+                    this.ReceiveBuffer[index1] = (byte)0;
                 ++index1;
             }
             // Checks the length byte plus the checksum. Only frames that pass reach

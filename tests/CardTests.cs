@@ -36,6 +36,11 @@ namespace Y13R.Tests
             this.Box("textBoxData").Text = "";
             this.Click("buttonReadBlock");
             Assert.AreEqual("B2E2CAD4000000000000000000000000", this.Box("textBoxData").Text);
+            this.Box("textBoxData").Text = "7F7F0000000000000000000000000000";
+            this.Click("buttonWriteBlock");
+            this.Box("textBoxData").Text = "";
+            Assert.IsNull(this.Dialog(() => this.Click("buttonReadBlock")));
+            Assert.AreEqual("7F7F0000000000000000000000000000", this.Box("textBoxData").Text);
         }
 
         [Test]
