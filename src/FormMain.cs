@@ -169,11 +169,11 @@ namespace Y13R
                     this.serialPort1.Open();
                     this.labelSerialStatus.Text = "串口已打开";
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -208,7 +208,7 @@ namespace Y13R
                         MessageBox.Show("好像收到乱码了，请检查串口连接线， 检查波特率。\n收到的数据为：" + received);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     break;
                 }
@@ -567,7 +567,7 @@ namespace Y13R
                 this.reOpen = true;
                 this.serialPort1.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -592,7 +592,7 @@ namespace Y13R
                 this.reOpen = true;
                 this.serialPort1.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -627,7 +627,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)16;
@@ -679,14 +679,14 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
         private void timerTimeout_Tick(object sender, EventArgs e)
         {
             this.timerTimeout.Enabled = false;
-            int num = (int)MessageBox.Show(this.TimeoutCommand + "\n命令超时\n请检查连接线");
+            MessageBox.Show(this.TimeoutCommand + "\n命令超时\n请检查连接线");
         }
 
         private void buttonReadBlock_Click(object sender, EventArgs e)
@@ -698,7 +698,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)17;
@@ -719,7 +719,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num1 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)18;
@@ -730,7 +730,7 @@ namespace Y13R
                 // throws on a non-hex pair and the catch below shows it.
                 if (this.textBoxData.Text.Length != 32)
                 {
-                    int num2 = (int)MessageBox.Show("数据长度必须32位");
+                    MessageBox.Show("数据长度必须32位");
                 }
                 else
                 {
@@ -738,7 +738,7 @@ namespace Y13R
                         this.CommandBuffer[4 + index] = Convert.ToByte(this.textBoxData.Text.Substring(index * 2, 2), 16);
                     if ((int)this.CommandBuffer[3] == 0)
                     {
-                        int num3 = (int)MessageBox.Show("块0最特殊，它是不能写的，它用来存储卡号！");
+                        MessageBox.Show("块0最特殊，它是不能写的，它用来存储卡号！");
                         return;
                     }
                     else if ((int)this.CommandBuffer[3] % 4 == 3)
@@ -752,7 +752,7 @@ namespace Y13R
                         if (num4 != num9 || num5 != num6 || num7 != num8)
                         {
                             string text = "现在是在写扇区的块3，这个块是加密码用的，中间4个字节需要按控制规则写\n所以默认模式时块3的数据是这样的【FFFFFFFFFFFF FF078069 FFFFFFFFFFFF】\n所以优灵模式时块3的数据是这样的【FFFFFFFFFFFF 08778F69 FFFFFFFFFFFF】\n上面数据中左右的全FF是这个扇区的密钥A和密钥B\n更多详细的请参考S50卡片资料";
-                            int num10 = (int)MessageBox.Show(text);
+                            MessageBox.Show(text);
                             return;
                         }
                     }
@@ -763,7 +763,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num11 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -785,7 +785,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)19;
@@ -803,7 +803,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.TimeoutCommand = "办卡";
@@ -822,7 +822,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)21;
@@ -837,7 +837,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.TimeoutCommand = "充值";
@@ -854,7 +854,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)22;
@@ -869,7 +869,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.TimeoutCommand = "扣款";
@@ -888,7 +888,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)20;
@@ -912,7 +912,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num1 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)43;
@@ -922,14 +922,14 @@ namespace Y13R
                 // before anything is sent.
                 if (this.textBoxKeyA.Text.Length != 12)
                 {
-                    int num2 = (int)MessageBox.Show("输入错误\n密钥A必须12位16进制");
+                    MessageBox.Show("输入错误\n密钥A必须12位16进制");
                     return;
                 }
                 for (int index = 0; index < 6; ++index)
                     this.CommandBuffer[3 + index] = Convert.ToByte(this.textBoxKeyA.Text.Substring(index * 2, 2), 16);
                 if (this.textBoxKeyB.Text.Length != 12)
                 {
-                    int num3 = (int)MessageBox.Show("输入错误\n密钥B必须12位16进制");
+                    MessageBox.Show("输入错误\n密钥B必须12位16进制");
                     return;
                 }
                 for (int index = 0; index < 6; ++index)
@@ -937,7 +937,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num4 = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             // The mode byte is 85 only when the mode text matches exactly; any other selection
@@ -973,7 +973,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)44;
@@ -1009,7 +1009,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)45;
@@ -1019,7 +1019,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[4] = (byte)55;
@@ -1039,7 +1039,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[2] = (byte)46;
@@ -1058,7 +1058,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
             this.CommandBuffer[10] = (byte)35;
@@ -1083,7 +1083,7 @@ namespace Y13R
                 for (int index = 0; index < 16; ++index)
                     buffer[index] = Convert.ToByte(this.textBoxData.Text.Substring(index * 2, 2), 16);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             string str = Encoding.GetEncoding("gb2312").GetString(buffer);
@@ -1115,7 +1115,7 @@ namespace Y13R
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1183,7 +1183,7 @@ namespace Y13R
                 if (!this.IsHandleCreated)
                     this.CreateHandle();
                 this.Invoke((Delegate)method, (object)message);
-                int num = (int)MessageBox.Show("好像收到乱码了，请检查串口连接线， 检查波特率。");
+                MessageBox.Show("好像收到乱码了，请检查串口连接线， 检查波特率。");
             }
         }
 
