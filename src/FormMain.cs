@@ -119,7 +119,7 @@ namespace Y13R
 
         private delegate void Show2(string cardNumber, string cardType);
 
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
 
         public FormMain() => this.InitializeComponent();
 
@@ -150,7 +150,7 @@ namespace Y13R
                 {
                     this.comboBoxSerialNumber.Items.Clear();
                     for (int index = 0; index < array.Length; ++index)
-                        this.comboBoxSerialNumber.Items.Add((object)array[index]);
+                        this.comboBoxSerialNumber.Items.Add(array[index]);
                     this.comboBoxSerialNumber.SelectedIndex = 0;
                 }
                 if (!this.reOpen)
@@ -192,11 +192,11 @@ namespace Y13R
                     int index2 = 1;
                     while (index1 < num)
                     {
-                        if ((int)this.ReceiveBuffer[index1] != (int)sbyte.MaxValue || (int)this.ReceiveBuffer[index1 - 1] != (int)sbyte.MaxValue)
+                        if (this.ReceiveBuffer[index1] != 0x7F || this.ReceiveBuffer[index1 - 1] != 0x7F)
                             this.ReceiveBuffer[index2++] = this.ReceiveBuffer[index1];
                         ++index1;
                     }
-                    if ((int)this.CheckSum(this.ReceiveBuffer, 0, (int)this.ReceiveBuffer[0] + 1) == 0)
+                    if (this.CheckSum(this.ReceiveBuffer, 0, this.ReceiveBuffer[0] + 1) == 0)
                     {
                         this.CommandProcess();
                     }
@@ -204,7 +204,7 @@ namespace Y13R
                     {
                         string received = "";
                         for (int index = 0; index < num; ++index)
-                            received = received + ((int)this.ReceiveBuffer[index]).ToString("X2") + " ";
+                            received = received + this.ReceiveBuffer[index].ToString("X2") + " ";
                         MessageBox.Show("好像收到乱码了，请检查串口连接线， 检查波特率。\n收到的数据为：" + received);
                     }
                 }
@@ -264,7 +264,7 @@ namespace Y13R
             FormMain.Show2 method = new FormMain.Show2(this.showCardNumber);
             if (!this.IsHandleCreated)
                 this.CreateHandle();
-            this.Invoke((Delegate)method, (object)cardNumber, (object)cardType1);
+            this.Invoke(method, cardNumber, cardType1);
         }
 
         private void showData(string data, string chinese)
@@ -293,18 +293,18 @@ namespace Y13R
         {
             this.timerTimeout.Enabled = false;
             string str = "";
-            switch ((int)this.ReceiveBuffer[2])
+            switch (this.ReceiveBuffer[2])
             {
                 case 144:
                     str += "读卡号\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         this.CardShow();
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -313,7 +313,7 @@ namespace Y13R
                     break;
                 case 145:
                     str += "读块数据\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
@@ -323,11 +323,11 @@ namespace Y13R
                         // 68 is 0x44, the high byte of the UltraLight type. That card's number is
                         // 7 bytes long instead of 4, so the 16 data bytes start 3 bytes later: at
                         // 13 instead of 10.
-                        if ((int)this.ReceiveBuffer[4] == 68)
+                        if (this.ReceiveBuffer[4] == 68)
                         {
                             for (int index = 0; index < 16; ++index)
                             {
-                                data += ((int)this.ReceiveBuffer[13 + index]).ToString("X2");
+                                data += this.ReceiveBuffer[13 + index].ToString("X2");
                                 buffer[index] = this.ReceiveBuffer[13 + index];
                             }
                         }
@@ -335,7 +335,7 @@ namespace Y13R
                         {
                             for (int index = 0; index < 16; ++index)
                             {
-                                data += ((int)this.ReceiveBuffer[10 + index]).ToString("X2");
+                                data += this.ReceiveBuffer[10 + index].ToString("X2");
                                 buffer[index] = this.ReceiveBuffer[10 + index];
                             }
                         }
@@ -345,10 +345,10 @@ namespace Y13R
                         FormMain.Show2 method = new FormMain.Show2(this.showData);
                         if (!this.IsHandleCreated)
                             this.CreateHandle();
-                        this.Invoke((Delegate)method, (object)data, (object)chinese);
+                        this.Invoke(method, data, chinese);
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -357,14 +357,14 @@ namespace Y13R
                     break;
                 case 146:
                     str += "写块数据\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         this.CardShow();
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -373,14 +373,14 @@ namespace Y13R
                     break;
                 case 147:
                     str += "办卡\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         this.CardShow();
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -389,14 +389,14 @@ namespace Y13R
                     break;
                 case 148:
                     str += "恢复卡\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         this.CardShow();
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -405,7 +405,7 @@ namespace Y13R
                     break;
                 case 149:
                     str += "充值\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
@@ -418,10 +418,10 @@ namespace Y13R
                         FormMain.Show1 method = new FormMain.Show1(this.showValue);
                         if (!this.IsHandleCreated)
                             this.CreateHandle();
-                        this.Invoke((Delegate)method, (object)result.ToString());
+                        this.Invoke(method, result.ToString());
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -430,7 +430,7 @@ namespace Y13R
                     break;
                 case 150:
                     str += "扣款\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
@@ -441,20 +441,20 @@ namespace Y13R
                         FormMain.Show1 method = new FormMain.Show1(this.showValue);
                         if (!this.IsHandleCreated)
                             this.CreateHandle();
-                        this.Invoke((Delegate)method, (object)result.ToString());
+                        this.Invoke(method, result.ToString());
                         break;
                     }
                     // Balance too low: the message goes into the balance box instead of the log
                     // text, so the log line keeps only the command name.
-                    if ((int)this.ReceiveBuffer[3] == 252)
+                    if (this.ReceiveBuffer[3] == 252)
                     {
                         FormMain.Show1 method = new FormMain.Show1(this.showValue);
                         if (!this.IsHandleCreated)
                             this.CreateHandle();
-                        this.Invoke((Delegate)method, (object)"余额不足");
+                        this.Invoke(method, "余额不足");
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -463,14 +463,14 @@ namespace Y13R
                     break;
                 case 170:
                     str += "恢复卡\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         this.CardShow();
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -479,13 +479,13 @@ namespace Y13R
                     break;
                 case 171:
                     str += "装载密码\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -494,13 +494,13 @@ namespace Y13R
                     break;
                 case 172:
                     str += "设波特率\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -509,13 +509,13 @@ namespace Y13R
                     break;
                 case 173:
                     str += "设置地址\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -524,13 +524,13 @@ namespace Y13R
                     break;
                 case 174:
                     str += "工作模式\t\t";
-                    if ((int)this.ReceiveBuffer[3] == 0)
+                    if (this.ReceiveBuffer[3] == 0)
                     {
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         break;
                     }
-                    if ((int)this.ReceiveBuffer[3] == (int)byte.MaxValue)
+                    if (this.ReceiveBuffer[3] == byte.MaxValue)
                     {
                         str += "无卡\t";
                         break;
@@ -549,7 +549,7 @@ namespace Y13R
         {
             this.textBoxCardNumber.Text = cardNumber;
             this.textBoxCardType.Text = cardType;
-            this.textBoxAddress.Text = ((int)this.ReceiveBuffer[1]).ToString();
+            this.textBoxAddress.Text = this.ReceiveBuffer[1].ToString();
             this.textBoxCardNumber.ForeColor = Color.LimeGreen;
             this.textBoxCardType.ForeColor = Color.LimeGreen;
             this.timer2.Enabled = true;
@@ -612,7 +612,7 @@ namespace Y13R
             this.comboBoxMode.SelectedIndex = 0;
         }
 
-        private void showMessage(string message) => this.listBoxData.Items.Insert(0, (object)message);
+        private void showMessage(string message) => this.listBoxData.Items.Insert(0, message);
 
         /// <summary>
         /// Frame 03 addr 10. With address 0 the checksum is 03^00^10 = 13, so the port sees 7F 03
@@ -659,23 +659,23 @@ namespace Y13R
             try
             {
                 byte[] buffer = new byte[1];
-                buffer[0] = (byte)127;
+                buffer[0] = 0x7F;
                 this.serialPort1.Write(buffer, 0, 1);
                 message += " 7F";
                 // Computed here, after the handler has filled the frame. Changing any byte after
                 // this call would leave a wrong checksum.
-                data[(int)data[0]] = this.CheckSum(data, 0, (int)data[0]);
-                for (int index = 0; index < (int)data[0] + 1; ++index)
+                data[data[0]] = this.CheckSum(data, 0, data[0]);
+                for (int index = 0; index < data[0] + 1; ++index)
                 {
-                    message = message + " " + ((int)data[index]).ToString("X2");
+                    message = message + " " + data[index].ToString("X2");
                     this.serialPort1.Write(data, index, 1);
-                    if ((int)data[index] == (int)sbyte.MaxValue)
+                    if (data[index] == 0x7F)
                     {
                         message += " 7F";
                         this.serialPort1.Write(buffer, 0, 1);
                     }
                 }
-                this.listBoxData.Items.Insert(0, (object)message);
+                this.listBoxData.Items.Insert(0, message);
             }
             catch (Exception ex)
             {
@@ -736,18 +736,18 @@ namespace Y13R
                 {
                     for (int index = 0; index < 16; ++index)
                         this.CommandBuffer[4 + index] = Convert.ToByte(this.textBoxData.Text.Substring(index * 2, 2), 16);
-                    if ((int)this.CommandBuffer[3] == 0)
+                    if (this.CommandBuffer[3] == 0)
                     {
                         MessageBox.Show("块0最特殊，它是不能写的，它用来存储卡号！");
                         return;
                     }
-                    else if ((int)this.CommandBuffer[3] % 4 == 3)
+                    else if (this.CommandBuffer[3] % 4 == 3)
                     {
-                        int num4 = (byte)((int)(byte)~this.CommandBuffer[10] >> 4);
-                        int num5 = (byte)((int)(byte)~this.CommandBuffer[10] & 15);
-                        int num6 = (byte)((uint)this.CommandBuffer[11] >> 4);
-                        int num7 = (byte)((int)(byte)~this.CommandBuffer[11] & 15);
-                        int num8 = (byte)((uint)this.CommandBuffer[12] >> 4);
+                        int num4 = (byte)~this.CommandBuffer[10] >> 4;
+                        int num5 = ~this.CommandBuffer[10] & 15;
+                        int num6 = this.CommandBuffer[11] >> 4;
+                        int num7 = ~this.CommandBuffer[11] & 15;
+                        int num8 = this.CommandBuffer[12] >> 4;
                         int num9 = this.CommandBuffer[12] & 15;
                         if (num4 != num9 || num5 != num6 || num7 != num8)
                         {
@@ -1046,7 +1046,7 @@ namespace Y13R
             // The mode is the list index 0..5 and is tied to the item order in comboBoxMode. Byte
             // 4 is that index plus 10.
             this.CommandBuffer[3] = (byte)this.comboBoxMode.SelectedIndex;
-            this.CommandBuffer[4] = (byte)((uint)this.CommandBuffer[3] + 10U);
+            this.CommandBuffer[4] = (byte)(this.CommandBuffer[3] + 10);
             this.CommandBuffer[5] = byte.Parse(this.comboBoxModeBlock.Text);
             try
             {
@@ -1110,7 +1110,7 @@ namespace Y13R
                     numArray[length] = (byte)0;
                 string str = "";
                 for (int index = 0; index < 16; ++index)
-                    str += ((int)numArray[index]).ToString("X2");
+                    str += numArray[index].ToString("X2");
                 this.textBoxData.Text = str;
             }
             catch (Exception ex)
@@ -1152,7 +1152,7 @@ namespace Y13R
                 return;
             string message = "收到 <- ";
             for (int index = 0; index < offset; ++index)
-                message = message + ((int)this.ReceiveBuffer[index]).ToString("X2") + " ";
+                message = message + this.ReceiveBuffer[index].ToString("X2") + " ";
             // Removes the leading 7F marker by moving byte 1 to 0. The loop then drops the second
             // 7F of each doubled pair. Example: 7F 05 7F 7F 91 becomes 05 7F 91. A dropped 7F is
             // zeroed so that the next byte is not taken for its pair: 7F 7F 7F 7F becomes 7F 7F.
@@ -1161,7 +1161,7 @@ namespace Y13R
             int index2 = 1;
             while (index1 < offset)
             {
-                if ((int)this.ReceiveBuffer[index1] != (int)sbyte.MaxValue || (int)this.ReceiveBuffer[index1 - 1] != (int)sbyte.MaxValue)
+                if (this.ReceiveBuffer[index1] != 0x7F || this.ReceiveBuffer[index1 - 1] != 0x7F)
                     this.ReceiveBuffer[index2++] = this.ReceiveBuffer[index1];
                 else
                     this.ReceiveBuffer[index1] = (byte)0;
@@ -1169,20 +1169,20 @@ namespace Y13R
             }
             // Checks the length byte plus the checksum. Only frames that pass reach
             // CommandProcess. Anything else is logged raw and reported as garbled.
-            if ((int)this.CheckSum(this.ReceiveBuffer, 0, (int)this.ReceiveBuffer[0] + 1) == 0)
+            if (this.CheckSum(this.ReceiveBuffer, 0, this.ReceiveBuffer[0] + 1) == 0)
             {
                 string message1 = this.CommandProcess() + message;
                 FormMain.Show1 method = new FormMain.Show1(this.showMessage);
                 if (!this.IsHandleCreated)
                     this.CreateHandle();
-                this.Invoke((Delegate)method, (object)message1);
+                this.Invoke(method, message1);
             }
             else
             {
                 FormMain.Show1 method = new FormMain.Show1(this.showMessage);
                 if (!this.IsHandleCreated)
                     this.CreateHandle();
-                this.Invoke((Delegate)method, (object)message);
+                this.Invoke(method, message);
                 MessageBox.Show("好像收到乱码了，请检查串口连接线， 检查波特率。");
             }
         }

@@ -13,7 +13,7 @@ namespace Y13R
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run((Form)new FormMain());
+            Application.Run(new FormMain());
         }
     }
 }

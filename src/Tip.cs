@@ -15,7 +15,7 @@ namespace Y13R
         private Button buttonOK;
         private Button buttonCancel;
         private FormMain form;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
 
         public Tip(string address, FormMain form)
         {
@@ -69,8 +69,8 @@ namespace Y13R
             this.buttonCancel.Text = "取消";
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
-            this.AcceptButton = (IButtonControl)this.buttonOK;
-            this.CancelButton = (IButtonControl)this.buttonCancel;
+            this.AcceptButton = this.buttonOK;
+            this.CancelButton = this.buttonCancel;
             this.AutoScaleDimensions = new SizeF(8f, 15f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(544, 176);
