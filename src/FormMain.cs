@@ -222,41 +222,41 @@ namespace Y13R
         /// </summary>
         private void CardShow()
         {
-            uint num = (uint) this.ReceiveBuffer[4] << 8 | (uint)this.ReceiveBuffer[5];
-            string cardType1 = "";
+            uint type = (uint)this.ReceiveBuffer[4] << 8 | this.ReceiveBuffer[5];
+            string cardType = "";
             string cardNumber = "";
-            switch ((int)num)
+            switch (type)
             {
                 case 512:
-                    cardType1 = "S70";
+                    cardType = "S70";
                     break;
                 case 1024:
-                    cardType1 = "S50";
+                    cardType = "S50";
                     // S50 number: bytes 6..9, least significant byte first, shown in decimal
                     // padded to 10 digits. Example: 01 02 03 04 gives 0x04030201 = 67305985, shown
                     // as "0067305985".
-                    ulong num1 = (ulong)this.ReceiveBuffer[9] << 8 | (ulong)this.ReceiveBuffer[8];
-                    ulong num2 = (ulong)num1 << 8 | (ulong)this.ReceiveBuffer[7];
-                    ulong num3 = (ulong)num2 << 8 | (ulong)this.ReceiveBuffer[6];
-                    cardNumber = num3.ToString().PadLeft(10, '0');
+                    ulong s50Number = (ulong)this.ReceiveBuffer[9] << 8 | this.ReceiveBuffer[8];
+                    s50Number = s50Number << 8 | this.ReceiveBuffer[7];
+                    s50Number = s50Number << 8 | this.ReceiveBuffer[6];
+                    cardNumber = s50Number.ToString().PadLeft(10, '0');
                     break;
                 case 2048:
-                    cardType1 = "Pro(X)";
+                    cardType = "Pro(X)";
                     break;
                 case 17408:
-                    cardType1 = "UltraLight";
+                    cardType = "UltraLight";
                     // UltraLight number: 7 bytes, 6..12, least significant first. The decimal is
                     // padded to 17 digits; the largest 7-byte value has 17 digits.
-                    ulong num4 = (ulong)this.ReceiveBuffer[12] << 8 | (ulong)this.ReceiveBuffer[11];
-                    ulong num5 = num4 << 8 | (ulong)this.ReceiveBuffer[10];
-                    ulong num6 = num5 << 8 | (ulong)this.ReceiveBuffer[9];
-                    ulong num7 = num6 << 8 | (ulong)this.ReceiveBuffer[8];
-                    ulong num8 = num7 << 8 | (ulong)this.ReceiveBuffer[7];
-                    ulong num9 = num8 << 8 | (ulong)this.ReceiveBuffer[6];
-                    cardNumber = num9.ToString().PadLeft(17, '0');
+                    ulong ultraLightNumber = (ulong)this.ReceiveBuffer[12] << 8 | this.ReceiveBuffer[11];
+                    ultraLightNumber = ultraLightNumber << 8 | this.ReceiveBuffer[10];
+                    ultraLightNumber = ultraLightNumber << 8 | this.ReceiveBuffer[9];
+                    ultraLightNumber = ultraLightNumber << 8 | this.ReceiveBuffer[8];
+                    ultraLightNumber = ultraLightNumber << 8 | this.ReceiveBuffer[7];
+                    ultraLightNumber = ultraLightNumber << 8 | this.ReceiveBuffer[6];
+                    cardNumber = ultraLightNumber.ToString().PadLeft(17, '0');
                     break;
                 case 17411:
-                    cardType1 = "DESFire";
+                    cardType = "DESFire";
                     break;
             }
             // This runs on the serial event thread, so the text boxes are updated through Invoke
@@ -264,7 +264,7 @@ namespace Y13R
             FormMain.Show2 method = new FormMain.Show2(this.showCardNumber);
             if (!this.IsHandleCreated)
                 this.CreateHandle();
-            this.Invoke(method, cardNumber, cardType1);
+            this.Invoke(method, cardNumber, cardType);
         }
 
         private void showData(string data, string chinese)
@@ -412,13 +412,13 @@ namespace Y13R
                         this.CardShow();
                         // The new balance is bytes 10..13, big-endian. Example: 00 00 01 2C gives
                         // 300. Debit below uses the same layout.
-                        uint num1 = (uint)this.ReceiveBuffer[10] << 8 | (uint)this.ReceiveBuffer[11];
-                        uint num2 = num1 << 8 | (uint)this.ReceiveBuffer[12];
-                        uint result = num2 << 8 | (uint)this.ReceiveBuffer[13];
+                        uint balance = (uint)this.ReceiveBuffer[10] << 8 | this.ReceiveBuffer[11];
+                        balance = balance << 8 | this.ReceiveBuffer[12];
+                        balance = balance << 8 | this.ReceiveBuffer[13];
                         FormMain.Show1 method = new FormMain.Show1(this.showValue);
                         if (!this.IsHandleCreated)
                             this.CreateHandle();
-                        this.Invoke(method, result.ToString());
+                        this.Invoke(method, balance.ToString());
                         break;
                     }
                     if (this.ReceiveBuffer[3] == byte.MaxValue)
@@ -435,13 +435,13 @@ namespace Y13R
                         new SoundPlayer(Y13R.Properties.Resources.报警).Play();
                         str += "成功\t";
                         this.CardShow();
-                        uint num3 = (uint)this.ReceiveBuffer[10] << 8 | (uint)this.ReceiveBuffer[11];
-                        uint num4 = num3 << 8 | (uint)this.ReceiveBuffer[12];
-                        uint result = num4 << 8 | (uint)this.ReceiveBuffer[13];
+                        uint balance = (uint)this.ReceiveBuffer[10] << 8 | this.ReceiveBuffer[11];
+                        balance = balance << 8 | this.ReceiveBuffer[12];
+                        balance = balance << 8 | this.ReceiveBuffer[13];
                         FormMain.Show1 method = new FormMain.Show1(this.showValue);
                         if (!this.IsHandleCreated)
                             this.CreateHandle();
-                        this.Invoke(method, result.ToString());
+                        this.Invoke(method, balance.ToString());
                         break;
                     }
                     // Balance too low: the message goes into the balance box instead of the log
@@ -743,13 +743,15 @@ namespace Y13R
                     }
                     else if (this.CommandBuffer[3] % 4 == 3)
                     {
-                        int num4 = (byte)~this.CommandBuffer[10] >> 4;
-                        int num5 = ~this.CommandBuffer[10] & 15;
-                        int num6 = this.CommandBuffer[11] >> 4;
-                        int num7 = ~this.CommandBuffer[11] & 15;
-                        int num8 = this.CommandBuffer[12] >> 4;
-                        int num9 = this.CommandBuffer[12] & 15;
-                        if (num4 != num9 || num5 != num6 || num7 != num8)
+                        // Access bits in block bytes 6..8: byte 6 holds C2 and C1 inverted, byte 7
+                        // C1 and C3 inverted, byte 8 C3 and C2. Each copy must match the other.
+                        int c2InByte6 = (byte)~this.CommandBuffer[10] >> 4;
+                        int c1InByte6 = ~this.CommandBuffer[10] & 15;
+                        int c1InByte7 = this.CommandBuffer[11] >> 4;
+                        int c3InByte7 = ~this.CommandBuffer[11] & 15;
+                        int c3InByte8 = this.CommandBuffer[12] >> 4;
+                        int c2InByte8 = this.CommandBuffer[12] & 15;
+                        if (c2InByte6 != c2InByte8 || c1InByte6 != c1InByte7 || c3InByte7 != c3InByte8)
                         {
                             string text = "现在是在写扇区的块3，这个块是加密码用的，中间4个字节需要按控制规则写\n所以默认模式时块3的数据是这样的【FFFFFFFFFFFF FF078069 FFFFFFFFFFFF】\n所以优灵模式时块3的数据是这样的【FFFFFFFFFFFF 08778F69 FFFFFFFFFFFF】\n上面数据中左右的全FF是这个扇区的密钥A和密钥B\n更多详细的请参考S50卡片资料";
                             MessageBox.Show(text);
@@ -1092,25 +1094,25 @@ namespace Y13R
 
         /// <summary>
         /// Chinese to hex, only after a key press in the Chinese box. The text is padded with zeros
-        /// to 16 bytes. More than 16 encoded bytes overruns numArray; the catch shows that message
+        /// to 16 bytes. More than 16 encoded bytes overruns the buffer; the catch shows that message
         /// and the hex box stays unchanged.
         /// </summary>
         private void textBoxChinese_TextChanged(object sender, EventArgs e)
         {
             if (this.IsData)
                 return;
-            byte[] numArray = new byte[16];
+            byte[] buffer = new byte[16];
             try
             {
                 Encoding encoding = Encoding.GetEncoding("gb2312");
                 byte[] bytes = encoding.GetBytes(this.textBoxChinese.Text);
                 for (int index = 0; index < bytes.Length; ++index)
-                    numArray[index] = bytes[index];
-                for (int length = bytes.Length; length < 16; ++length)
-                    numArray[length] = (byte)0;
+                    buffer[index] = bytes[index];
+                for (int index = bytes.Length; index < 16; ++index)
+                    buffer[index] = (byte)0;
                 string str = "";
                 for (int index = 0; index < 16; ++index)
-                    str += numArray[index].ToString("X2");
+                    str += buffer[index].ToString("X2");
                 this.textBoxData.Text = str;
             }
             catch (Exception ex)
@@ -1147,11 +1149,11 @@ namespace Y13R
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             Thread.Sleep(30);
-            int offset = this.serialPort1.Read(this.ReceiveBuffer, 0, this.serialPort1.BytesToRead);
-            if (offset == 0)
+            int count = this.serialPort1.Read(this.ReceiveBuffer, 0, this.serialPort1.BytesToRead);
+            if (count == 0)
                 return;
             string message = "收到 <- ";
-            for (int index = 0; index < offset; ++index)
+            for (int index = 0; index < count; ++index)
                 message = message + this.ReceiveBuffer[index].ToString("X2") + " ";
             // Removes the leading 7F marker by moving byte 1 to 0. The loop then drops the second
             // 7F of each doubled pair. Example: 7F 05 7F 7F 91 becomes 05 7F 91. A dropped 7F is
@@ -1159,7 +1161,7 @@ namespace Y13R
             this.ReceiveBuffer[0] = this.ReceiveBuffer[1];
             int index1 = 2;
             int index2 = 1;
-            while (index1 < offset)
+            while (index1 < count)
             {
                 if (this.ReceiveBuffer[index1] != 0x7F || this.ReceiveBuffer[index1 - 1] != 0x7F)
                     this.ReceiveBuffer[index2++] = this.ReceiveBuffer[index1];
