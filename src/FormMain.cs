@@ -559,7 +559,7 @@ namespace Y13R
         /// A new port is picked: mark it for reopening and close it now. timer1 reopens it on its
         /// next tick.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxSerialNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -575,7 +575,7 @@ namespace Y13R
         /// <summary>
         /// Kills the process after Exit so that no serial thread or open port can keep it alive.
         /// </summary>
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             Application.Exit();
             Process.GetCurrentProcess().Kill();
@@ -584,7 +584,7 @@ namespace Y13R
         /// <summary>
         /// The PC baud rate changed: same reopen path as a port change.
         /// </summary>
-        private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxBaud_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -601,7 +601,7 @@ namespace Y13R
         /// Default selections. The PC and module baud lists both start at index 2, 9600. The block
         /// lists start at block 1, which avoids block 0.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             this.comboBoxModeBlock.SelectedIndex = 1;
             this.comboBoxBaud.SelectedIndex = 2;
@@ -1323,7 +1323,7 @@ namespace Y13R
             this.comboBoxSerialNumber.Name = "comboBoxSerialNumber";
             this.comboBoxSerialNumber.Size = new Size(173, 33);
             this.comboBoxSerialNumber.TabIndex = 1;
-            this.comboBoxSerialNumber.SelectedIndexChanged += new EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxSerialNumber.SelectedIndexChanged += new EventHandler(this.comboBoxSerialNumber_SelectedIndexChanged);
             this.comboBoxBaud.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxBaud.Font = new Font("SimSun", 15f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
             this.comboBoxBaud.ForeColor = Color.DodgerBlue;
@@ -1345,7 +1345,7 @@ namespace Y13R
             this.comboBoxBaud.Name = "comboBoxBaud";
             this.comboBoxBaud.Size = new Size(150, 33);
             this.comboBoxBaud.TabIndex = 9;
-            this.comboBoxBaud.SelectedIndexChanged += new EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.comboBoxBaud.SelectedIndexChanged += new EventHandler(this.comboBoxBaud_SelectedIndexChanged);
             this.labelBaud.AutoSize = true;
             this.labelBaud.Font = new Font("KaiTi", 15f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
             this.labelBaud.ForeColor = Color.DodgerBlue;
@@ -2140,8 +2140,8 @@ namespace Y13R
             this.SizeGripStyle = SizeGripStyle.Show;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Y13R测试软件";
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new EventHandler(this.Form1_Load);
+            this.FormClosing += new FormClosingEventHandler(this.FormMain_FormClosing);
+            this.Load += new EventHandler(this.FormMain_Load);
             this.groupBoxSerial.ResumeLayout(false);
             this.groupBoxSerial.PerformLayout();
             this.groupBoxSetting.ResumeLayout(false);
