@@ -797,11 +797,11 @@ namespace Y13R
             {
                 // The value must fit a uint. It is sent most significant byte first: 300 gives 00
                 // 00 01 2C.
-                uint uint32 = Convert.ToUInt32(this.textBoxValue.Text);
-                this.CommandBuffer[5] = (byte)(uint32 >> 24);
-                this.CommandBuffer[6] = (byte)(uint32 >> 16);
-                this.CommandBuffer[7] = (byte)(uint32 >> 8);
-                this.CommandBuffer[8] = (byte)uint32;
+                uint value = Convert.ToUInt32(this.textBoxValue.Text);
+                this.CommandBuffer[5] = (byte)(value >> 24);
+                this.CommandBuffer[6] = (byte)(value >> 16);
+                this.CommandBuffer[7] = (byte)(value >> 8);
+                this.CommandBuffer[8] = (byte)value;
             }
             catch (Exception ex)
             {
@@ -831,11 +831,11 @@ namespace Y13R
             this.CommandBuffer[3] = byte.Parse(this.comboBoxWalletBlock.Text);
             try
             {
-                uint uint32 = Convert.ToUInt32(this.textBoxValue.Text);
-                this.CommandBuffer[4] = (byte)(uint32 >> 24);
-                this.CommandBuffer[5] = (byte)(uint32 >> 16);
-                this.CommandBuffer[6] = (byte)(uint32 >> 8);
-                this.CommandBuffer[7] = (byte)uint32;
+                uint value = Convert.ToUInt32(this.textBoxValue.Text);
+                this.CommandBuffer[4] = (byte)(value >> 24);
+                this.CommandBuffer[5] = (byte)(value >> 16);
+                this.CommandBuffer[6] = (byte)(value >> 8);
+                this.CommandBuffer[7] = (byte)value;
             }
             catch (Exception ex)
             {
@@ -863,11 +863,11 @@ namespace Y13R
             this.CommandBuffer[3] = byte.Parse(this.comboBoxWalletBlock.Text);
             try
             {
-                uint uint32 = Convert.ToUInt32(this.textBoxValue.Text);
-                this.CommandBuffer[4] = (byte)(uint32 >> 24);
-                this.CommandBuffer[5] = (byte)(uint32 >> 16);
-                this.CommandBuffer[6] = (byte)(uint32 >> 8);
-                this.CommandBuffer[7] = (byte)uint32;
+                uint value = Convert.ToUInt32(this.textBoxValue.Text);
+                this.CommandBuffer[4] = (byte)(value >> 24);
+                this.CommandBuffer[5] = (byte)(value >> 16);
+                this.CommandBuffer[6] = (byte)(value >> 8);
+                this.CommandBuffer[7] = (byte)value;
             }
             catch (Exception ex)
             {
@@ -981,11 +981,11 @@ namespace Y13R
             this.CommandBuffer[2] = (byte)44;
             // The new baud rate is sent as 4 bytes, big-endian. Example: 9600 gives 00 00 25 80.
             // The three bytes after it are fixed.
-            uint uint32 = Convert.ToUInt32(this.comboBoxNewBaud.Text);
-            this.CommandBuffer[3] = (byte)(uint32 >> 24);
-            this.CommandBuffer[4] = (byte)(uint32 >> 16);
-            this.CommandBuffer[5] = (byte)(uint32 >> 8);
-            this.CommandBuffer[6] = (byte)uint32;
+            uint baud = Convert.ToUInt32(this.comboBoxNewBaud.Text);
+            this.CommandBuffer[3] = (byte)(baud >> 24);
+            this.CommandBuffer[4] = (byte)(baud >> 16);
+            this.CommandBuffer[5] = (byte)(baud >> 8);
+            this.CommandBuffer[6] = (byte)baud;
             this.CommandBuffer[7] = (byte)152;
             this.CommandBuffer[8] = (byte)36;
             this.CommandBuffer[9] = (byte)49;
@@ -1052,11 +1052,11 @@ namespace Y13R
             this.CommandBuffer[5] = byte.Parse(this.comboBoxModeBlock.Text);
             try
             {
-                uint uint32 = Convert.ToUInt32(this.textBoxModeValue.Text);
-                this.CommandBuffer[6] = (byte)(uint32 >> 24);
-                this.CommandBuffer[7] = (byte)(uint32 >> 16);
-                this.CommandBuffer[8] = (byte)(uint32 >> 8);
-                this.CommandBuffer[9] = (byte)uint32;
+                uint value = Convert.ToUInt32(this.textBoxModeValue.Text);
+                this.CommandBuffer[6] = (byte)(value >> 24);
+                this.CommandBuffer[7] = (byte)(value >> 16);
+                this.CommandBuffer[8] = (byte)(value >> 8);
+                this.CommandBuffer[9] = (byte)value;
             }
             catch (Exception ex)
             {
