@@ -74,9 +74,9 @@ namespace Y13R
             this.AutoScaleDimensions = new SizeF(8f, 15f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(544, 176);
-            this.Controls.Add((Control)this.labelTip);
-            this.Controls.Add((Control)this.buttonOK);
-            this.Controls.Add((Control)this.buttonCancel);
+            this.Controls.Add(this.labelTip);
+            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.buttonCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
